@@ -26,7 +26,7 @@ namespace valtetra
             Directory.CreateDirectory(webViewDir);
             // CreationProperties is only read when the core is created, so it must be set before
             // EnsureCoreWebView2Async runs.
-            webView.CreationProperties = new Microsoft.Web.WebView2.WinForms.CoreWebView2CreationProperties { UserDataFolder = webViewDir };
+            webView.CreationProperties = new CoreWebView2CreationProperties { UserDataFolder = webViewDir };
             
             webView.Dock = DockStyle.Fill;
             Controls.Add(webView);
